@@ -11,8 +11,7 @@ namespace DrawMethod_BBT_Y_CT_R_0
     {
         public (string[] CompoNames, Action<Dictionary<string, string>, Dictionary<string, double>, List<ulong>> Draw_Method) DrawMethod()
         {
-            (string[] CompoNames, Action<Dictionary<string, string>, Dictionary<string, double>, List<ulong>> Draw_Method) drawPara = (new string[] { "BBT_Y_CT_R_0" }, s_Draw);
-            return drawPara;
+            return (new string[] { "BBT_Y_CT_R_0" }, s_Draw);
         }
 
 
